@@ -16,7 +16,7 @@ public class DiceManage : MonoBehaviour
     void Start()
     {
         sound1= GameObject.Find("diceSound1").GetComponent<AudioSource>();
-        sound2 = GameObject.Find("diceSound1").GetComponent<AudioSource>();
+        sound2 = GameObject.Find("diceSound2").GetComponent<AudioSource>();
     }
 
     // Update is called once per frame

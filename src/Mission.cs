@@ -79,8 +79,8 @@ public class Mission : MonoBehaviour
 
     public void arriveAt(string po)
     {
-        // Any visit counts toward an arrival quest; the place name po is not checked.
-        if (content_txt.text.Contains("到达"))
+        // Only a visit to the quest's own place counts toward an arrival quest.
+        if (content_txt.text.Contains("到达") && content_txt.text.Contains(po))
         {
             proess_num++;
         }

@@ -6,7 +6,7 @@ public class MissionManage : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        ongamesstart();
     }
 
     public void ongamesstart()

@@ -128,6 +128,7 @@ public class UISeter : MonoBehaviour
         life_level = PlayerPrefs.GetInt("LIFE_LEVEL", 1);
         powerToRetire = PlayerPrefs.GetInt("POWERTORETIRE", 1);
         diamondToRetire = PlayerPrefs.GetInt("DIAMONDTORETIRE", 1);
+        playtimesToRetire = PlayerPrefs.GetInt("PLAYTIMESTORETIRE", 10);
         dieTime = TimeController.Instance.getTime("DIETIME");
         //初始化天赋和物华
         loadDATA("TALENTS", YP.getChilds(YP.getLastChild(talents)));
