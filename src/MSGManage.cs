@@ -4,14 +4,16 @@ using UnityEngine.UI;
 public class MSGManage : MonoBehaviour
 {
     /// <summary>
-    /// Set in Start, so calls made before this object has started will find it null.
+    /// Set in Start, so calls made before this object has started will find it null. The reward
+    /// pop-ups, which carry this script too, leave it to the message box.
     /// </summary>
     public static MSGManage instanse;
     public Text text;
     // Start is called before the first frame update
     void Start()
     {
-        instanse = this;
+        if (instanse == null)
+            instanse = this;
     }
 
     // Update is called once per frame
