@@ -151,7 +151,6 @@ namespace UnityEngine
         public override string name { get => gameObject.name; set => gameObject.name = value; }
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public T[] GetComponentsInChildren<T>() => gameObject.GetComponentsInChildren<T>();
         public void SendMessage(string methodName, object value = null) => gameObject.SendMessage(methodName, value);
     }
 
@@ -162,7 +161,7 @@ namespace UnityEngine
 
         public Vector3 position { get; set; }
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
-        public Transform parent { get => _parent; set => SetParent(value); }
+        public Transform parent => _parent;
         public int childCount => children.Count;
 
         public Transform GetChild(int index) => children[index];
