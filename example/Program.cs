@@ -1,6 +1,7 @@
 // The host's part: loads the scene, runs the player loop and takes typed clicks, one a line:
-// OBJECT METHOD [ARG]. After each line it runs five seconds of game time, then prints each text
-// that changed while it showed, and the square the piece stands on.
+// OBJECT METHOD [ARG], unless the object's Button is disabled. After each line it runs five seconds
+// of game time, then prints in order each text that showed or changed, each that hid, and the
+// square the piece stands on.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -30,19 +31,33 @@ while ((line = Console.ReadLine()) != null)
         Console.WriteLine("no object " + words[0]);
         continue;
     }
-    var changed = new List<Text>();
+    Button button = target.GetComponent<Button>();
+    if (button != null && !button.enabled && target.gameObject.activeInHierarchy)
+    {
+        Console.WriteLine(words[0] + ": button disabled");
+        continue;
+    }
+    var changed = new List<(Text text, string shows)>();
     try
     {
         target.gameObject.SendMessage(words[1], words.Length < 3 ? null : int.TryParse(words[2], out int number) ? number : words[2]);
         for (float end = Time.time + 5; Time.time < end;)
         {
             PlayerLoop.Frame();
-            foreach (Text text in UnityEngine.Object.FindObjectsOfType<Text>())
+            Text[] showing = UnityEngine.Object.FindObjectsOfType<Text>();
+            foreach (Text text in shown.Keys.Except(showing).ToList())
+            {
+                shown.Remove(text);
+                changed.Add((text, null));
+            }
+            foreach (Text text in showing)
                 if (!shown.TryGetValue(text, out string before) || before != text.text)
                 {
+                    int last = before == null ? -1 : changed.LastIndexOf((text, before));
+                    if (last >= 0)
+                        changed.RemoveAt(last);
                     shown[text] = text.text;
-                    changed.Remove(text);
-                    changed.Add(text);
+                    changed.Add((text, text.text));
                 }
         }
     }
@@ -50,7 +65,7 @@ while ((line = Console.ReadLine()) != null)
     {
         Console.WriteLine("error: " + e.Message);
     }
-    foreach (Text text in changed)
-        Console.WriteLine("{0}: {1}", text.name, shown[text]);
+    foreach ((Text text, string shows) in changed)
+        Console.WriteLine(shows == null ? "{0} (hidden)" : "{0}: {1}", text.name, shows);
     Console.WriteLine("player: " + PlayerControl.instanse.chess.name);
 }
