@@ -585,8 +585,8 @@ public class UISeter : MonoBehaviour
         print("nextmonth");
         month++;
         day = 1;
-        // The carried month is compared here after the day has been reset.
-        if (month >= 5)
+        // Months run from 1 to 5, as in the month setter.
+        if (month > 5)
         {
             year++;
             month = 1;

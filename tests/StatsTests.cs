@@ -91,6 +91,9 @@ public class StatsTests : GameTest
         ui.day = 17;
         ui.nextmonth();
         Assert.Equal("光辉2年2月1日", ui.gametime_txt.text);
+        ui.month = 4;
+        ui.nextmonth();
+        Assert.Equal("光辉2年5月1日", ui.gametime_txt.text);
     }
 
     [Fact]
