@@ -21,7 +21,6 @@ public class AutoScale : MonoBehaviour
         float c2 = h / 640f;//当前与设计高比
 
         float scale = 960 * Mathf.Min(c1, c2);//当前最小的屏幕比例 * 设计宽度
-        float ss = Mathf.Min(c1, c2);
         // Only x is stretched: w / (960 * min(c1, c2)). At 1920x1080, c1 = 2 and c2 = 1.6875, so x
         // scale is 1920 / 1620 ≈ 1.185.
         this.transform.localScale = new Vector3(w / scale, 1, 1);

@@ -227,7 +227,7 @@ public class UISeter : MonoBehaviour
         // Stats live only in the UI text, so order matters here. Assigning lifeLimit to itself
         // writes level*10 into the trailing number of the life text, and then life copies that cap
         // into the leading number.
-        set { _set(level_txt, @"\d+", 0, value); lifeLimit = lifeLimit; life = lifeLimit; int x = weapon; int y = shield; PlayerPrefs.SetInt("LEVEL", value); }
+        set { _set(level_txt, @"\d+", 0, value); lifeLimit = lifeLimit; life = lifeLimit; PlayerPrefs.SetInt("LEVEL", value); }
     }
     public int needEXP
     {
@@ -301,7 +301,6 @@ public class UISeter : MonoBehaviour
             if (Excel.sheet3.instanse.datas.Find(item => item.col_2 == value) != null)
                 _setS(weapon_txt, @"[\u4e00-\u9fa5]+", 3, value);
             _set(weapon_txt, @"\d+", 0, weapon);
-            int x = weapon;
             PlayerPrefs.SetString("WEAPONNAME", value);
         }
     }
@@ -326,7 +325,6 @@ public class UISeter : MonoBehaviour
             if (Excel.sheet3.instanse.datas.Find(item => item.col_2 == value) != null)
                 _setS(shield_txt, @"[\u4e00-\u9fa5]+", 3, value);
             _set(shield_txt, @"\d+", 0, shield);
-            int x = shield;
             PlayerPrefs.SetString("SHIELDNAME", value);
         }
     }
@@ -612,8 +610,7 @@ public class UISeter : MonoBehaviour
     public static int sheet3Valuebyname(string key)
     {
         // A key with no matching row makes Find return null, and reading col_6 then throws.
-        int num = sheet3.instanse.datas.Find(item => item.col_2 == key).col_6;
-        return num;
+        return sheet3.instanse.datas.Find(item => item.col_2 == key).col_6;
     }
     public void saveDATA(string key, List<GameObject> gameObjects)
     {
