@@ -135,12 +135,12 @@ public class Mission : MonoBehaviour
     {
         gameObject.SetActive(true);
         int index = UnityEngine.Random.Range( 0, titles.Length );
-        string file = Excel.sheet5.instanse.col_4s[UnityEngine.Random.Range(0, Excel.sheet5.instanse.col_4s.Count)];
+        string profession = Excel.sheet5.instanse.col_4s[UnityEngine.Random.Range(0, Excel.sheet5.instanse.col_4s.Count)];
         string pos = posis[UnityEngine.Random.Range(0, posis.Length)];
         string name = names[UnityEngine.Random.Range(0, names.Length)];
 
         title_txt.text = titles[index];
-        title_txt.text= title_txt.text.Replace("{职业}", file);
+        title_txt.text= title_txt.text.Replace("{职业}", profession);
         title_txt.text= title_txt.text.Replace("{名字}", name);
         title_txt.text= title_txt.text.Replace("{地方}", pos);
         // The branch index must match the order of titles, because title and content come from the

@@ -358,9 +358,9 @@ public class UISeter : MonoBehaviour
             {
                 if (item.text != null)
                 {
-                    var talent = Excel.sheet3.instanse.datas.Find(it => it.col_2 == item.text);
-                    if (talent != null)
-                        s += talent.col_6;
+                    var obj = Excel.sheet3.instanse.datas.Find(it => it.col_2 == item.text);
+                    if (obj != null)
+                        s += obj.col_6;
                 }
             }
             // Here col_6 is treated as a percentage of weapon. A total of 15 with weapon 40 gives
@@ -545,38 +545,38 @@ public class UISeter : MonoBehaviour
     public int diamondToRetire { get => Convert.ToInt32(_get(diamondToRetire_txt, @"(\d+)点", 1)); set { _setS(diamondToRetire_txt, @"\d+点", 0, value.ToString() + "点"); PlayerPrefs.SetInt("DIAMONDTORETIRE", value); } }
     public int playtimesToRetire { get => Convert.ToInt32(_get(playtimesToRetire_txt, @"(\d+)点", 1)); set { _setS(playtimesToRetire_txt, @"\d+点", 0, value.ToString() + "点"); PlayerPrefs.SetInt("PLAYTIMESTORETIRE", value); } }
 
-    public static string _get(Text testText, string pattern, int i)
+    public static string _get(Text text, string pattern, int i)
     {
         // When the pattern does not match, this returns an empty string. Callers that pass it to
         // Convert.ToInt32 then get a FormatException.
-        return new Regex(pattern).Match(testText.text).Groups[i].Value;
+        return new Regex(pattern).Match(text.text).Groups[i].Value;
     }
-    public static string _get2(string testText, string pattern, int i)
+    public static string _get2(string text, string pattern, int i)
     {
-        return new Regex(pattern).Match(testText).Groups[i].Value;
+        return new Regex(pattern).Match(text).Groups[i].Value;
     }
-    public static int _get3(string testText, string pattern, int i)
+    public static int _get3(string text, string pattern, int i)
     {
         // Unlike _get, this returns 0 when the group is empty, so it can parse text that may lack
         // the number.
-        Match match = new Regex(pattern).Match(testText);
+        Match match = new Regex(pattern).Match(text);
         if (match.Groups[i].Value == null || match.Groups[i].Value == "")
         {
             return 0;
         }
         return Convert.ToInt32(match.Groups[i].Value);
     }
-    public static void _set(Text testText, string pattern, int startat, int value)
+    public static void _set(Text text, string pattern, int startat, int value)
     {
         Regex r = new Regex(pattern);
         // Replaces only the first match found at or after character index startat. The rest of the
         // text is left as it is.
-        testText.text = r.Replace(testText.text, value.ToString(), 1, startat);
+        text.text = r.Replace(text.text, value.ToString(), 1, startat);
     }
-    public static void _setS(Text testText, string pattern, int startat, string value)
+    public static void _setS(Text text, string pattern, int startat, string value)
     {
         Regex r = new Regex(pattern);
-        testText.text = r.Replace(testText.text, value, 1, startat);
+        text.text = r.Replace(text.text, value, 1, startat);
     }
     public void nextmonth()
     {
